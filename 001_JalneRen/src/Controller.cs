@@ -403,14 +403,14 @@ namespace JalneRen
 
         static IntPtr id_isAllowingNewConnections;
         /// <summary>
-        /// The Java signature returns void, so this wrapper returns nothing as well.
+        /// The Java signature returns boolean, so this wrapper returns whether new connections are allowed.
         /// </summary>
-        [global::Android.Runtime.Register ("isAllowingNewConnections", "()V", "")]
-        public void IsAllowingNewConnections ()
+        [global::Android.Runtime.Register ("isAllowingNewConnections", "()Z", "")]
+        public bool IsAllowingNewConnections ()
         {
             if (id_isAllowingNewConnections == IntPtr.Zero)
-                id_isAllowingNewConnections = JNIEnv.GetMethodID (class_ref, "isAllowingNewConnections", "()V");
-            JNIEnv.CallVoidMethod (Handle, id_isAllowingNewConnections);
+                id_isAllowingNewConnections = JNIEnv.GetMethodID (class_ref, "isAllowingNewConnections", "()Z");
+            return JNIEnv.CallBooleanMethod (Handle, id_isAllowingNewConnections);
         }
 
         static IntPtr id_onPause;

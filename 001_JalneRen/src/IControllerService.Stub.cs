@@ -3,7 +3,6 @@ using System.Text;
 using Android.OS;
 using Android.Runtime;
 using Java.Lang;
-using Java.Interop;
 
 
 namespace JalneRen
@@ -102,7 +101,7 @@ namespace JalneRen
 		}
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.bda.controller']/interface[@name='IControllerService']"
-	[global::Android.Runtime.Register ("com/bda/controller/IControllerService", "", "Dallara.IControllerServiceInvoker")]
+	[global::Android.Runtime.Register ("com/bda/controller/IControllerService", "", "JalneRen.IControllerServiceInvoker")]
 	public partial interface IControllerService : global::Android.OS.IInterface {
 
 	}
