@@ -15,11 +15,9 @@ using Javax.Microedition.Khronos.Egl;
 using Android.Opengl;
 
 using Java.Lang;
-using Android.Hardware;
 
-using Android.Support.V4;
-using Android.Preferences;
 using JalneRen;
+using MotionEvent = Android.Views.MotionEvent;
 using System.Security.Cryptography;
 
 namespace NesOneAndroid
@@ -42,6 +40,7 @@ namespace NesOneAndroid
 
         public EmulatorRenderer()
         {
+            _controller = Utilities.RootActivity.DallaraController;
             Init();
         }
 
@@ -283,12 +282,13 @@ namespace NesOneAndroid
                 case MotionEventActions.Move:
                     int pointerCount = e.PointerCount;
 
-                    // Move events carry every active pointer, so each one is sent, including IDs
-                    // above 3.
+                    // Move events carry every active pointer; IDs above 3 are kept from the
+                    // core here as well.
                     for (int i = 0; i < pointerCount; i++)
                     {
                         int pId = e.GetPointerId(i);
-                        TestOpenGL.handle_touch(pId, 1, e.GetX(i), e.GetY(i));
+                        if (pId <= 3)
+                            TestOpenGL.handle_touch(pId, 1, e.GetX(i), e.GetY(i));
                     }
 
                     break;

@@ -34,3 +34,26 @@ namespace Android.OS
 		protected Handler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
+
+namespace Android.OS
+{
+	public sealed class Bundle { }
+
+	public static class Environment
+	{
+		/// <summary>The folder on this machine that the device is given as its storage.</summary>
+		public static Java.IO.File ExternalStorageDirectory {
+			get { return new Java.IO.File (StandIn.Device.StorageFolder); }
+		}
+	}
+}
+
+namespace Java.IO
+{
+	public class File : Java.Lang.Object
+	{
+		public File (string path) { Path = path; }
+		public string Path { get; }
+		public string AbsolutePath { get { return System.IO.Path.GetFullPath (Path); } }
+	}
+}
