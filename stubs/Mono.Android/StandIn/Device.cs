@@ -82,16 +82,34 @@ namespace StandIn
 			queue.Add (action);
 		}
 
-		/// <summary>Runs the action on the UI thread, then waits until the UI thread has nothing left to do.</summary>
+		/// <summary>Runs the action on the UI thread, then waits a moment for the UI thread to settle.</summary>
 		public static void Run (Action action)
 		{
-			Post (action);
+			OnUi (() => { action (); return true; });
 			WaitIdle ();
 		}
 
+		/// <summary>Runs the function on the UI thread and returns its result.</summary>
+		public static T OnUi<T> (Func<T> function)
+		{
+			T result = default (T);
+			Exception error = null;
+			using (var done = new ManualResetEventSlim ()) {
+				Post (() => {
+					try { result = function (); } catch (Exception e) { error = e; } finally { done.Set (); }
+				});
+				done.Wait ();
+			}
+			if (error != null)
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (error).Throw ();
+			return result;
+		}
+
+		/// <summary>Waits until the UI thread has had nothing to do for a while, for a quarter of a second at most.</summary>
 		public static void WaitIdle ()
 		{
-			for (int quiet = 0; quiet < 3; Thread.Sleep (10))
+			var end = DateTime.UtcNow.AddMilliseconds (250);
+			for (int quiet = 0; quiet < 3 && DateTime.UtcNow < end; Thread.Sleep (10))
 				quiet = Volatile.Read (ref busy) == 0 ? quiet + 1 : 0;
 		}
 
@@ -173,16 +191,12 @@ namespace StandIn
 		public static View ViewNamed (string idName, int row = -1)
 		{
 			var id = ResourceId ("Id", idName);
-			View found = null;
-			Run (() => {
+			return OnUi (() => {
 				if (row < 0)
-					found = Current?.FindViewById (id);
-				else {
-					var list = (Android.Widget.ListView) Current?.Content?.Descendants ().FirstOrDefault (v => v is Android.Widget.ListView l && l.Children.Count > row && l.Children [row].FindViewById (id) != null);
-					found = list?.Children [row].FindViewById (id);
-				}
+					return Current?.FindViewById (id);
+				var list = (Android.Widget.ListView) Current?.Content?.Descendants ().FirstOrDefault (v => v is Android.Widget.ListView l && l.Children.Count > row && l.Children [row].FindViewById (id) != null);
+				return list?.Children [row].FindViewById (id);
 			});
-			return found;
 		}
 
 		public static bool Tap (string idName, int row = -1)
@@ -253,12 +267,13 @@ namespace StandIn
 		public static string Screen ()
 		{
 			var text = new System.Text.StringBuilder ();
-			Run (() => {
+			OnUi (() => {
 				text.AppendLine ("== " + Current?.GetType ().Name + (Current?.Content is View ? "" : " (no content)") + " ==");
 				if (Current?.Content != null)
 					Describe (Current.Content, "", text);
 				if (Dialog != null)
 					text.AppendLine ("-- dialog: " + Dialog.Title + ": " + Dialog.Message + " " + string.Join (" ", Dialog.Buttons.Select (b => "[" + b.Key + "]")));
+				return true;
 			});
 			return text.ToString ();
 		}
