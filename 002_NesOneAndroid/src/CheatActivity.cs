@@ -65,8 +65,8 @@ namespace NesOneAndroid
 				StreamWriter writer = new StreamWriter (file);
 				foreach (var cheat in cheats) {
 					string code = "S";
-					// Codes whose middle part holds the full "FFFFFFFF" get no "C" flag; codes
-					// built by the add handler carry "FF" instead and always receive it.
+					// Codes without a compare hold "FFFFFFFF" in their middle part and get no "C"
+					// flag; codes with a compare receive it.
 					if (!cheat.Code.Contains ("FFFFFFFF")) {
 						code += "C";
 					}
@@ -104,10 +104,7 @@ namespace NesOneAndroid
 						var fullCodeString = string.Empty;
 						var codePartTwo = managedArray [1].ToString ("X2");
 						// A negative value formatted with "X2" prints all eight hex digits, so a
-						// -1 comes out as "FFFFFFFF" and is shortened to "FF" here.
-						if (codePartTwo == "FFFFFFFF") {
-							codePartTwo = "FF";
-						}
+						// code without a compare (-1) keeps "FFFFFFFF", which Save looks for.
 
 						// Example: parts 0x1234, 0x5, 0xAB with description "Lives" give
 						// "1234:05:AB:Lives".

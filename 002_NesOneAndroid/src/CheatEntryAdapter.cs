@@ -43,13 +43,13 @@ namespace NesOneAndroid
                 {
                     if (line != String.Empty)
                     {
-                        // Lines beginning "S:" or "SC:" load as disabled; all other lines load as
-                        // enabled with the first two characters dropped. The code is cut at 3 for
-                        // both disabled forms.
-                        if (line.Substring(0, 2) == "S:" || line.Substring(0, 3) == "SC:")
-                            _cheats.Add(new CheatItemModel() { Code = line.Substring(3) });
+                        // Save writes "S", then "C" unless the code holds "FFFFFFFF" (no compare),
+                        // then ":" for a disabled cheat, then the code.
+                        string rest = line.Substring(line.Contains("FFFFFFFF") ? 1 : 2);
+                        if (rest.StartsWith(":"))
+                            _cheats.Add(new CheatItemModel() { Code = rest.Substring(1) });
                         else
-                            _cheats.Add(new CheatItemModel() { IsEnabled = true, Code = line.Substring(2) });
+                            _cheats.Add(new CheatItemModel() { IsEnabled = true, Code = rest });
                     }
                 }
             }

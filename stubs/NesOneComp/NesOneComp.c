@@ -1,6 +1,7 @@
 /* Stand-in for libNesOneComp.so, the emulator core and renderer: the functions TestOpenGL declares,
  * keeping plain state (ROM, frames run, speed, pause, on-screen buttons, input, paths, settings)
  * instead of emulating the NES. stub_state() prints that state for the device console and tests. */
+#include <ctype.h>
 #include <pthread.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -122,6 +123,26 @@ void set_paths(const char *s, const char *a, const char *c)
 
 void set_controller_data(int data) { LOCKED(controller_data = data); }
 void set_play_speed(int s) { LOCKED(speed = s); }
+
+/* A Game Genie code of six or eight letters of APZLGITYEOXUKSVN (each worth 0 to 15) gives
+ * { address, compare (-1 for six letters), value }; any other code gives three zeros. */
+int *decode_game_genie_code(const char *code)
+{
+    static const char letters[] = "APZLGITYEOXUKSVN";
+    int n[8], i, len = code ? (int)strlen(code) : 0, *result = calloc(3, sizeof(int));
+    const char *p;
+    if (len != 6 && len != 8)
+        return result;
+    for (i = 0; i < len; i++) {
+        if (!(p = strchr(letters, toupper((unsigned char)code[i]))))
+            return result;
+        n[i] = (int)(p - letters);
+    }
+    result[0] = 0x8000 | (n[3] & 7) << 12 | (n[5] & 7) << 8 | (n[4] & 8) << 8 | (n[2] & 7) << 4 | (n[1] & 8) << 4 | (n[4] & 7) | (n[3] & 8);
+    result[1] = len == 6 ? -1 : (n[7] & 7) << 4 | (n[6] & 8) << 4 | (n[6] & 7) | (n[5] & 8);
+    result[2] = (n[1] & 7) << 4 | (n[0] & 8) << 4 | (n[0] & 7) | (n[len - 1] & 8);
+    return result;
+}
 
 void release_array_memory(int *array) { free(array); }
 
