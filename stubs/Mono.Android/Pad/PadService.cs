@@ -24,8 +24,8 @@ namespace Com.Bda.Controller
 		[JavaMethod ("allowNewConnections", "()V")] void allowNewConnections () { allowing = true; Log ("new connections allowed"); }
 		[JavaMethod ("disallowNewConnections", "()V")] void disallowNewConnections () { allowing = false; Log ("new connections disallowed"); }
 		[JavaMethod ("isAllowingNewConnections", "()Z")] bool isAllowingNewConnections () { return allowing; }
-		[JavaMethod ("getAxisValue", "(II)F")] float getAxisValue (int id, int axis) { return axes.TryGetValue (axis, out var v) ? v : 0f; }
-		[JavaMethod ("getKeyCode", "(II)I")] int getKeyCode (int id, int keyCode) { return keys.TryGetValue (keyCode, out var a) ? a : Controller.ACTION_UP; }
+		[JavaMethod ("getAxisValue", "(II)F")] float getAxisValue (int id, int axis) { lock (Gate) return axes.TryGetValue (axis, out var v) ? v : 0f; }
+		[JavaMethod ("getKeyCode", "(II)I")] int getKeyCode (int id, int keyCode) { lock (Gate) return keys.TryGetValue (keyCode, out var a) ? a : Controller.ACTION_UP; }
 		[JavaMethod ("getKeyCode2", "(II)I")] int getKeyCode2 (int id, int keyCode) { return getKeyCode (id, keyCode); }
 
 		[JavaMethod ("getInfo", "(I)I")]
