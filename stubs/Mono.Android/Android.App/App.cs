@@ -50,11 +50,6 @@ namespace Android.App
 			content = LayoutInflater.Inflate (layoutResID, null);
 		}
 
-		public void SetContentView (View view)
-		{
-			content = view;
-		}
-
 		public View FindViewById (int id)
 		{
 			return content?.FindViewById (id);

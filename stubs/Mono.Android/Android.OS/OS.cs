@@ -54,6 +54,5 @@ namespace Java.IO
 	{
 		public File (string path) { Path = path; }
 		public string Path { get; }
-		public string AbsolutePath { get { return System.IO.Path.GetFullPath (Path); } }
 	}
 }

@@ -120,8 +120,6 @@ namespace Dallara
 		public static bool Move (int axis, float value) { lock (Service.Gate) return Service.Axis (axis, value); }
 		public static bool Connect () { lock (Service.Gate) return Service.Connection (true); }
 		public static bool Disconnect () { lock (Service.Gate) return Service.Connection (false); }
-		public static bool IsConnected { get { return Service.Connected; } }
-
 		/// <summary>The service's binder, as a bound client receives it.</summary>
 		public static Android.OS.IBinder Binder {
 			get { return Java.Lang.Object.GetObject<Android.OS.IBinder> (Vm.NewRef (Service), Android.Runtime.JniHandleOwnership.TransferLocalRef); }
