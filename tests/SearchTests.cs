@@ -25,6 +25,7 @@ namespace Tests
             Rom ("games/one.nes");
             Rom ("games/deep/two.unf", 2);
             Rom ("copies/one.nes");
+            Rom ("top.nes");
             File.WriteAllText (Path.Combine (Storage, "games", "readme.txt"), "not a ROM");
             Directory.CreateDirectory (Path.Combine (Storage, "empty"));
             for (int i = 0; i < 3000; i++)
@@ -37,7 +38,8 @@ namespace Tests
             Assert.True (Device.WaitUntil (ScanEnded));
             Assert.Equal ("", ShownFolder);
             var listed = Listed;
-            Assert.Equal (2, listed.Length);
+            Assert.Equal (3, listed.Length);
+            Assert.Contains (listed, l => l.EndsWith ("\"" + Path.Combine (Storage, "top.nes") + "\""));
             Assert.Contains (listed, l => l.EndsWith ("one.nes\""));
             Assert.Contains (listed, l => l.EndsWith ("two.unf\""));
 

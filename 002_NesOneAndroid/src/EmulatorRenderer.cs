@@ -209,19 +209,26 @@ namespace NesOneAndroid
         { 
             Context c = Application.Context;
 
-            Bitmap btnBitmap = BitmapFactory.DecodeStream(c.Assets.Open(filePath));
+            Bitmap btnBitmap;
+            using (Stream stream = c.Assets.Open(filePath))
+                btnBitmap = BitmapFactory.DecodeStream(stream);
 
             // Size is rounded from the image size times the scale, e.g. an 80x80 image at 0.75
             // becomes 60x60.
             int scaledWidth = Convert.ToInt32(btnBitmap.Width * _buttonScale);
             int scaledHeight = Convert.ToInt32(btnBitmap.Height * _buttonScale);
 
+            Bitmap original = btnBitmap;
             btnBitmap = Bitmap.CreateScaledBitmap(btnBitmap, scaledWidth, scaledHeight, false);
+            // At scale 1.0 the same bitmap comes back, so the original is recycled only when it differs.
+            if (btnBitmap != original)
+                original.Recycle();
 
             int[] pixels = new int[btnBitmap.Width * btnBitmap.Height];
             // Pixels are passed as packed ARGB ints in rows of btnBitmap.Width.
             btnBitmap.GetPixels(pixels, 0, btnBitmap.Width, 0, 0, btnBitmap.Width, btnBitmap.Height);
             TestOpenGL.create_button(pixels, btnBitmap.Width, btnBitmap.Height, x, y, buttonID);
+            btnBitmap.Recycle();
         }
 
         public void OnSurfaceCreated(IGL10 gl, Javax.Microedition.Khronos.Egl.EGLConfig config)

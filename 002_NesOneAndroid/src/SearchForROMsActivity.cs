@@ -77,6 +77,16 @@ namespace NesOneAndroid
         {
             try
             {
+                // add to the main files list
+                string[] fileTypes = System.IO.Directory.GetFiles(sDir, "*.*").Where(s => s.EndsWith(@".nes") || s.EndsWith(@".unf")).ToArray();
+
+                foreach (string file in fileTypes)
+                {
+                    // check to make sure the same file does not already exist
+                    if (_files.Select(a => Path.GetFileName(a)).Contains(Path.GetFileName(file)) == false)
+                        _files.Add(file);
+                }
+
                 string[] d = Directory.GetDirectories(sDir);
                 for (int i = 0; i < d.Length; i++)
                 {
@@ -88,16 +98,6 @@ namespace NesOneAndroid
                     // unwinds.
                     if (_keepScanning == true)
                     {
-                        // add to the main files list
-                        string[] fileTypes = System.IO.Directory.GetFiles(folder, "*.*").Where(s => s.EndsWith(@".nes") || s.EndsWith(@".unf")).ToArray();
-
-                        foreach (string file in fileTypes)
-                        {
-                            // check to make sure the same file does not already exist
-                            if (_files.Select(a => Path.GetFileName(a)).Contains(Path.GetFileName(file)) == false)
-                                _files.Add(file);
-                        }
-
                         SearchDirectory(folder);
 
                         if (action == null)

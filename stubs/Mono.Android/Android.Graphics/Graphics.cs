@@ -15,7 +15,7 @@ namespace Android.Graphics
 
 	public sealed class Bitmap : Java.Lang.Object
 	{
-		readonly int[] argb;
+		int[] argb;
 
 		Bitmap (int width, int height, int[] argb)
 		{
@@ -37,9 +37,11 @@ namespace Android.Graphics
 			return new Bitmap (image.Width, image.Height, argb);
 		}
 
-		/// <summary>Nearest-neighbour scaling.</summary>
+		/// <summary>Nearest-neighbour scaling; the same size gives back the source, as on Android.</summary>
 		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter)
 		{
+			if (dstWidth == src.Width && dstHeight == src.Height)
+				return src;
 			var argb = new int [dstWidth * dstHeight];
 			for (int y = 0; y < dstHeight; y++)
 				for (int x = 0; x < dstWidth; x++)
@@ -53,14 +55,19 @@ namespace Android.Graphics
 				for (int col = 0; col < width; col++)
 					pixels [offset + row * stride + col] = argb [(y + row) * Width + x + col];
 		}
+
+		/// <summary>Frees the pixels; reading them afterwards fails.</summary>
+		public void Recycle ()
+		{
+			argb = null;
+		}
 	}
 
 	public static class BitmapFactory
 	{
 		public static Bitmap DecodeStream (Stream stream)
 		{
-			using (stream)
-				return Bitmap.FromRgba (ImageResult.FromStream (stream, ColorComponents.RedGreenBlueAlpha));
+			return Bitmap.FromRgba (ImageResult.FromStream (stream, ColorComponents.RedGreenBlueAlpha));
 		}
 	}
 }
