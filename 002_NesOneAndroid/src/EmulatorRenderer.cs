@@ -220,7 +220,8 @@ namespace NesOneAndroid
 
             Bitmap original = btnBitmap;
             btnBitmap = Bitmap.CreateScaledBitmap(btnBitmap, scaledWidth, scaledHeight, false);
-            // At scale 1.0 the same bitmap comes back, so the original is recycled only when it differs.
+            // At scale 1.0 the same bitmap comes back, so the original is recycled only when it
+            // differs.
             if (btnBitmap != original)
                 original.Recycle();
 
