@@ -335,8 +335,7 @@ namespace JalneRen
             // buffer lives only for this call.
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (p0);
-            float __ret = JNIEnv.CallFloatMethod (Handle, id_getAxisValue_I, __args);
-            return __ret;
+            return JNIEnv.CallFloatMethod (Handle, id_getAxisValue_I, __args);
         }
 
         static IntPtr id_getInfo_I;
@@ -347,8 +346,7 @@ namespace JalneRen
                 id_getInfo_I = JNIEnv.GetMethodID (class_ref, "getInfo", "(I)I");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (p0);
-            int __ret = JNIEnv.CallIntMethod (Handle, id_getInfo_I, __args);
-            return __ret;
+            return JNIEnv.CallIntMethod (Handle, id_getInfo_I, __args);
         }
 
         static IntPtr id_getInstance_Landroid_content_Context_;
@@ -363,8 +361,7 @@ namespace JalneRen
             __args [0] = new JValue (p0);
             // The returned local reference is handed to the wrapper, so the caller does not need
             // to free it. A null result from Java gives null here.
-            global::JalneRen.Controller __ret = global::Java.Lang.Object.GetObject<global::JalneRen.Controller> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getInstance_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
-            return __ret;
+            return global::Java.Lang.Object.GetObject<global::JalneRen.Controller> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getInstance_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
         }
 
         static IntPtr id_getKeyCode_I;
@@ -375,8 +372,7 @@ namespace JalneRen
                 id_getKeyCode_I = JNIEnv.GetMethodID (class_ref, "getKeyCode", "(I)I");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (p0);
-            int __ret = JNIEnv.CallIntMethod (Handle, id_getKeyCode_I, __args);
-            return __ret;
+            return JNIEnv.CallIntMethod (Handle, id_getKeyCode_I, __args);
         }
 
         static IntPtr id_getState_I;
@@ -387,8 +383,7 @@ namespace JalneRen
                 id_getState_I = JNIEnv.GetMethodID (class_ref, "getState", "(I)I");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (p0);
-            int __ret = JNIEnv.CallIntMethod (Handle, id_getState_I, __args);
-            return __ret;
+            return JNIEnv.CallIntMethod (Handle, id_getState_I, __args);
         }
 
         static IntPtr id_init;
@@ -397,8 +392,7 @@ namespace JalneRen
         {
             if (id_init == IntPtr.Zero)
                 id_init = JNIEnv.GetMethodID (class_ref, "init", "()Z");
-            bool __ret = JNIEnv.CallBooleanMethod (Handle, id_init);
-            return __ret;
+            return JNIEnv.CallBooleanMethod (Handle, id_init);
         }
 
         static IntPtr id_isAllowingNewConnections;
@@ -520,7 +514,7 @@ namespace JalneRen
                 // Only when this is exactly the bound type may the virtual call be used. A managed
                 // subclass that overrides this method would be called back through Java, so the
                 // nonvirtual call pins the Java base version and avoids endless recursion.
-                if (((object) this).GetType () == ThresholdType)
+                if (GetType () == ThresholdType)
                     JNIEnv.CallVoidMethod  (Handle, id_onKeyEvent_Lcom_bda_controller_KeyEvent_, __args);
                 else
                     JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onKeyEvent", "(Lcom/bda/controller/KeyEvent;)V"), __args);
@@ -549,7 +543,7 @@ namespace JalneRen
                     id_onMotionEvent_Lcom_bda_controller_MotionEvent_ = JNIEnv.GetMethodID (class_ref, "onMotionEvent", "(Lcom/bda/controller/MotionEvent;)V");
                 JValue* __args = stackalloc JValue [1];
                 __args [0] = new JValue (p0);
-                if (((object) this).GetType () == ThresholdType)
+                if (GetType () == ThresholdType)
                     JNIEnv.CallVoidMethod  (Handle, id_onMotionEvent_Lcom_bda_controller_MotionEvent_, __args);
                 else
                     JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMotionEvent", "(Lcom/bda/controller/MotionEvent;)V"), __args);
@@ -578,7 +572,7 @@ namespace JalneRen
                     id_onStateEvent_Lcom_bda_controller_StateEvent_ = JNIEnv.GetMethodID (class_ref, "onStateEvent", "(Lcom/bda/controller/StateEvent;)V");
                 JValue* __args = stackalloc JValue [1];
                 __args [0] = new JValue (p0);
-                if (((object) this).GetType () == ThresholdType)
+                if (GetType () == ThresholdType)
                     JNIEnv.CallVoidMethod  (Handle, id_onStateEvent_Lcom_bda_controller_StateEvent_, __args);
                 else
                     JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onStateEvent", "(Lcom/bda/controller/StateEvent;)V"), __args);
@@ -648,7 +642,7 @@ namespace JalneRen
                     __args [0] = new JValue (p0);
                     __args [1] = new JValue (p1);
                     __args [2] = new JValue (native_p2);
-                    if (((object) this).GetType () == ThresholdType)
+                    if (GetType () == ThresholdType)
                         JNIEnv.CallVoidMethod  (Handle, id_onLog_IILjava_lang_String_, __args);
                     else
                         JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onLog", "(IILjava/lang/String;)V"), __args);
@@ -702,12 +696,12 @@ namespace JalneRen
                     // managed type and a constructor signature built at runtime rather than from
                     // the cached Java constructor ID.
                     SetHandle (
-                        JNIEnv.StartCreateInstance (GetType (), "(L" + JNIEnv.GetJniName (((global::System.Reflection.MemberInfo) GetType ()).DeclaringType) + ";Lcom/bda/controller/KeyEvent;)V", __args),
+                        JNIEnv.StartCreateInstance (GetType (), "(L" + JNIEnv.GetJniName (GetType ().DeclaringType) + ";Lcom/bda/controller/KeyEvent;)V", __args),
                         JniHandleOwnership.TransferLocalRef);
                     // Java construction is split into start and finish so the handle is set before
                     // the Java constructor runs, letting callbacks from that constructor reach
                     // this managed object.
-                    JNIEnv.FinishCreateInstance (Handle, "(L" + JNIEnv.GetJniName (((global::System.Reflection.MemberInfo) GetType ()).DeclaringType) + ";Lcom/bda/controller/KeyEvent;)V", __args);
+                    JNIEnv.FinishCreateInstance (Handle, "(L" + JNIEnv.GetJniName (GetType ().DeclaringType) + ";Lcom/bda/controller/KeyEvent;)V", __args);
                     return;
                 }
 
@@ -745,7 +739,7 @@ namespace JalneRen
                     id_run = JNIEnv.GetMethodID (class_ref, "run", "()V");
                 // Exact type calls virtually; a subclass pins the Java run so an override is not
                 // re-entered through Java.
-                if (((object) this).GetType () == ThresholdType)
+                if (GetType () == ThresholdType)
                     JNIEnv.CallVoidMethod  (Handle, id_run);
                 else
                     JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "run", "()V"));
@@ -792,9 +786,9 @@ namespace JalneRen
                 // as in KeyRunnable.
                 if (GetType () != typeof (MotionRunnable)) {
                     SetHandle (
-                        JNIEnv.StartCreateInstance (GetType (), "(L" + JNIEnv.GetJniName (((global::System.Reflection.MemberInfo) GetType ()).DeclaringType) + ";Lcom/bda/controller/MotionEvent;)V", __args),
+                        JNIEnv.StartCreateInstance (GetType (), "(L" + JNIEnv.GetJniName (GetType ().DeclaringType) + ";Lcom/bda/controller/MotionEvent;)V", __args),
                         JniHandleOwnership.TransferLocalRef);
-                    JNIEnv.FinishCreateInstance (Handle, "(L" + JNIEnv.GetJniName (((global::System.Reflection.MemberInfo) GetType ()).DeclaringType) + ";Lcom/bda/controller/MotionEvent;)V", __args);
+                    JNIEnv.FinishCreateInstance (Handle, "(L" + JNIEnv.GetJniName (GetType ().DeclaringType) + ";Lcom/bda/controller/MotionEvent;)V", __args);
                     return;
                 }
 
@@ -826,7 +820,7 @@ namespace JalneRen
             {
                 if (id_run == IntPtr.Zero)
                     id_run = JNIEnv.GetMethodID (class_ref, "run", "()V");
-                if (((object) this).GetType () == ThresholdType)
+                if (GetType () == ThresholdType)
                     JNIEnv.CallVoidMethod  (Handle, id_run);
                 else
                     JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "run", "()V"));
@@ -928,9 +922,9 @@ namespace JalneRen
                 // as in KeyRunnable.
                 if (GetType () != typeof (StateRunnable)) {
                     SetHandle (
-                        JNIEnv.StartCreateInstance (GetType (), "(L" + JNIEnv.GetJniName (((global::System.Reflection.MemberInfo) GetType ()).DeclaringType) + ";Lcom/bda/controller/StateEvent;)V", __args),
+                        JNIEnv.StartCreateInstance (GetType (), "(L" + JNIEnv.GetJniName (GetType ().DeclaringType) + ";Lcom/bda/controller/StateEvent;)V", __args),
                         JniHandleOwnership.TransferLocalRef);
-                    JNIEnv.FinishCreateInstance (Handle, "(L" + JNIEnv.GetJniName (((global::System.Reflection.MemberInfo) GetType ()).DeclaringType) + ";Lcom/bda/controller/StateEvent;)V", __args);
+                    JNIEnv.FinishCreateInstance (Handle, "(L" + JNIEnv.GetJniName (GetType ().DeclaringType) + ";Lcom/bda/controller/StateEvent;)V", __args);
                     return;
                 }
 
@@ -962,7 +956,7 @@ namespace JalneRen
             {
                 if (id_run == IntPtr.Zero)
                     id_run = JNIEnv.GetMethodID (class_ref, "run", "()V");
-                if (((object) this).GetType () == ThresholdType)
+                if (GetType () == ThresholdType)
                     JNIEnv.CallVoidMethod  (Handle, id_run);
                 else
                     JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "run", "()V"));

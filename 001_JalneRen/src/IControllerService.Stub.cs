@@ -262,8 +262,7 @@ namespace JalneRen
 				__args [0] = new JValue (p0);
 				// TransferLocalRef hands the local reference from the static call over to the
 				// returned wrapper, which releases it.
-				global::JalneRen.IControllerService __ret = global::Java.Lang.Object.GetObject<global::JalneRen.IControllerService> (JNIEnv.CallStaticObjectMethod  (class_ref, id_asInterface_Landroid_os_IBinder_, __args), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::JalneRen.IControllerService> (JNIEnv.CallStaticObjectMethod  (class_ref, id_asInterface_Landroid_os_IBinder_, __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
@@ -289,8 +288,7 @@ namespace JalneRen
 			global::Android.OS.Parcel p2 = global::Java.Lang.Object.GetObject<global::Android.OS.Parcel> (native_p2, JniHandleOwnership.DoNotTransfer);
 			// The return value tells the binder whether the transaction code was handled. A false
 			// result lets the caller treat the code as unknown.
-			bool __ret = __this.OnTransact (p0, p1, p2, p3);
-			return __ret;
+			return __this.OnTransact (p0, p1, p2, p3);
 		}
 		#pragma warning restore 0169
 		static IntPtr id_onTransact_ILandroid_os_Parcel_Landroid_os_Parcel_I;
