@@ -239,7 +239,7 @@ namespace NesOneAndroid
 
         public void OnSurfaceChanged(IGL10 gl, int width, int height)
         {
-            TestOpenGL.on_surface_changed((int)width, (int)height);
+            TestOpenGL.on_surface_changed(width, height);
             // Button positions depend on the new surface size and orientation, so they are rebuilt
             // after the native side knows them.
             CreateButtons();
@@ -327,7 +327,7 @@ namespace NesOneAndroid
             {
                 // Save files are named by the SHA-1 hex of the ROM plus the slot, so renaming the
                 // ROM keeps its states but changing its bytes loses them.
-                string path = System.IO.Path.Combine(Settings.SaveStateFolder, NesOneAndroid.EmulatorRenderer.GetFileHash(_romPath) + slotNumber + @".sav");
+                string path = System.IO.Path.Combine(Settings.SaveStateFolder, GetFileHash(_romPath) + slotNumber + @".sav");
                 TestOpenGL.save_state(path);
             }
         }
@@ -336,7 +336,7 @@ namespace NesOneAndroid
         {
             if (_romPath != null && _romloaded == true)
             {
-                string path = System.IO.Path.Combine(Settings.SaveStateFolder, NesOneAndroid.EmulatorRenderer.GetFileHash(_romPath) + slotNumber + @".sav");
+                string path = System.IO.Path.Combine(Settings.SaveStateFolder, GetFileHash(_romPath) + slotNumber + @".sav");
                 TestOpenGL.load_state(path);
             }
         }
@@ -353,10 +353,10 @@ namespace NesOneAndroid
                 if (c.GetState(Controller.StateConnection) == 1)
                 {
                     if (c.GetKeyCode((int)Keycode.ButtonA) == 0)
-                        joy |= 0x1;
+                        joy |= (int)NesButtons.JOY_A;
 
                     if (c.GetKeyCode((int)Keycode.ButtonStart) == 0)
-                        joy |= 0x8;
+                        joy |= (int)NesButtons.JOY_START;
 
                     TestOpenGL.set_controller_data(joy);
                 }
@@ -401,7 +401,7 @@ namespace NesOneAndroid
             // hash.
             Settings.CurrentROMSnapshotPath = System.IO.Path.Combine(Settings.SnapshotFolder, fileNameWithNoExtension + ".img");
 
-            string saveStatePath = System.IO.Path.Combine(Settings.SaveStateFolder, EmulatorRenderer.GetFileHash(romPath) + "0.sav");
+            string saveStatePath = System.IO.Path.Combine(Settings.SaveStateFolder, GetFileHash(romPath) + "0.sav");
             TestOpenGL.set_paths(Settings.CurrentROMSnapshotPath, saveStatePath, Settings.CheatsFolder);
         }
 
