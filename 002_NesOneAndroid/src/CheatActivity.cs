@@ -8,7 +8,6 @@ using Android.OS;
 using System.IO;
 using System.Linq;
 using System.Collections.Generic;
-using System.Net.Sockets;
 using System.Runtime.InteropServices;
 namespace NesOneAndroid
 {
@@ -101,15 +100,13 @@ namespace NesOneAndroid
 					// An all-zero result is treated as a failed decode and sent to the error
 					// dialog through the catch below.
 					if (managedArray.Length == 3 && !managedArray.All (a => a == 0)) {
-						var fullCodeString = string.Empty;
-						var codePartTwo = managedArray [1].ToString ("X2");
 						// A negative value formatted with "X2" prints all eight hex digits, so a
 						// code without a compare (-1) keeps "FFFFFFFF", which Save looks for.
 
 						// Example: parts 0x1234, 0x5, 0xAB with description "Lives" give
 						// "1234:05:AB:Lives".
-						fullCodeString = managedArray [0].ToString ("X4")
-						+ ":" + codePartTwo
+						var fullCodeString = managedArray [0].ToString ("X4")
+						+ ":" + managedArray [1].ToString ("X2")
 						+ ":" + managedArray [2].ToString ("X2");
 
 						if (descriptionEditText.Text == string.Empty) {
