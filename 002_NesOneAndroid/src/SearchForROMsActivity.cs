@@ -78,21 +78,19 @@ namespace NesOneAndroid
             try
             {
                 // add to the main files list
-                string[] fileTypes = System.IO.Directory.GetFiles(sDir, "*.*").Where(s => s.EndsWith(@".nes") || s.EndsWith(@".unf")).ToArray();
+                string[] romFiles = System.IO.Directory.GetFiles(sDir, "*.*").Where(s => s.EndsWith(@".nes") || s.EndsWith(@".unf")).ToArray();
 
-                foreach (string file in fileTypes)
+                foreach (string file in romFiles)
                 {
                     // check to make sure the same file does not already exist
                     if (_files.Select(a => Path.GetFileName(a)).Contains(Path.GetFileName(file)) == false)
                         _files.Add(file);
                 }
 
-                string[] d = Directory.GetDirectories(sDir);
-                for (int i = 0; i < d.Length; i++)
+                string[] subfolders = Directory.GetDirectories(sDir);
+                for (int i = 0; i < subfolders.Length; i++)
                 {
-                    Action action = null;
-
-                    string folder = d[i];
+                    string folder = subfolders[i];
 
                     // Once Stop is pressed, remaining folders are skipped and the recursion
                     // unwinds.
@@ -100,15 +98,11 @@ namespace NesOneAndroid
                     {
                         SearchDirectory(folder);
 
-                        if (action == null)
+                        // The folder label is a view, so it is set through the UI thread.
+                        RunOnUiThread(() =>
                         {
-                            action = () =>
-                            {
-                                _currentFolder.Text = folder;
-                            };
-                            // The folder label is a view, so it is set through the UI thread.
-                            RunOnUiThread(action);
-                        }
+                            _currentFolder.Text = folder;
+                        });
                     }
                 }
 
